@@ -11,5 +11,6 @@ namespace Zalvalor
         public static string ICON_NAME = "valdavo-ico";
         public static System.Drawing.Icon ICON = Properties.Resources.valdavo_ico;
         public static string UPDATE_URL = "http://zalvalor.example/repository/tilog";
+        public static string UPLOAD_URL = "http://zalvalor.example/trips";
     }
 }

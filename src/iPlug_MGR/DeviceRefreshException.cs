@@ -1,0 +1,11 @@
+using System;
+
+namespace Zalvalor
+{
+    class DeviceRefreshException : Exception
+    {
+        public DeviceRefreshException(string message) : base(message)
+        {
+        }
+    }
+}
