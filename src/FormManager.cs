@@ -898,6 +898,29 @@ namespace Zalvalor
         private void Form_Load(object sender, EventArgs e)
         {
             InitializeBindings();
+
+            // Mono's bindings don't listen to INotifyPropertyChanged: they read their source again here
+            if (Type.GetType("Mono.Runtime") != null)
+                foreach (INotifyPropertyChanged source in new INotifyPropertyChanged[] { this, Iplug, Iplug.AlarmHH, Iplug.AlarmH, Iplug.AlarmL, Iplug.AlarmLL })
+                    source.PropertyChanged += ReadBoundValues;
+        }
+
+        private void ReadBoundValues(object sender, PropertyChangedEventArgs e)
+        {
+            foreach (Binding binding in BindingsOf(this))
+                if (binding.DataSource == sender && binding.BindingMemberInfo.BindingField == e.PropertyName)
+                    binding.ReadValue();
+        }
+
+        private IEnumerable<Binding> BindingsOf(Control parent)
+        {
+            foreach (Control control in parent.Controls)
+            {
+                foreach (Binding binding in control.DataBindings)
+                    yield return binding;
+                foreach (Binding binding in BindingsOf(control))
+                    yield return binding;
+            }
         }
         
         private void EditToolStripMenuItem_Click(object sender, EventArgs e)
@@ -978,7 +1001,7 @@ namespace Zalvalor
                 lbl_DeviceTime.BindingContext = new BindingContext();
                 Binding deviceTimeBinding = new Binding("Text", this, "DeviceTime", true, DataSourceUpdateMode.Never, NOT_AVAILABLE_SYMBOL);
                 deviceTimeBinding.Format += (s, e) => {
-                    if (e.Value != null) { e.Value = "[ " + ((DateTime)e.Value).ToLocalTime().ToString() + " ]"; }
+                    if (e.Value is DateTime) { e.Value = "[ " + ((DateTime)e.Value).ToLocalTime().ToString() + " ]"; }
                 };
                 lbl_DeviceTime.DataBindings.Add(deviceTimeBinding);
 
