@@ -236,10 +236,10 @@ namespace Zalvalor
 
             if (tempMU == TempMU.FAHRENHEIT)
             {
-                alH = (int)(alH * 1.8) + 32;
-                alHH = (int)(alHH * 1.8) + 32;
-                alL = (int)(alL * 1.8) + 32;
-                alLL = (int)(alLL * 1.8) + 32;
+                alH = (int?)(alH * 1.8) + 32;
+                alHH = (int?)(alHH * 1.8) + 32;
+                alL = (int?)(alL * 1.8) + 32;
+                alLL = (int?)(alLL * 1.8) + 32;
             }
 
             rangeH = alH ?? alHH;
