@@ -18,7 +18,8 @@ $(STUBS)/libwin32.so: stubs/win32/win32.c
 	ln -sf libwin32.so $(STUBS)/libuser32.so
 
 test: build
-	$(WIN32) WEBSERVICE=$(CURDIR)/$(WEBSERVICE) xvfb-run -a dotnet test tests/Zalvalor.Tests.csproj
+	rm -rf tests/bin/data
+	$(WIN32) WEBSERVICE=$(CURDIR)/$(WEBSERVICE) XDG_DATA_HOME=$(CURDIR)/tests/bin/data XDG_CONFIG_HOME=$(CURDIR)/tests/bin/data xvfb-run -a dotnet test tests/Zalvalor.Tests.csproj
 
 run: build
 	PATH=$(CURDIR)/stubs/browser:$$PATH $(WIN32) mono $(EXE)
