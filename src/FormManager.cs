@@ -886,6 +886,8 @@ namespace Zalvalor
         private void DownloadNewVersion_clk(object sender, EventArgs e)
         {
             System.Diagnostics.ProcessStartInfo sInfo = new System.Diagnostics.ProcessStartInfo(updateChecker.LATEST_VERSION_URL);
+            if (Environment.OSVersion.Platform == PlatformID.Unix) // Mono opens no address itself: the desktop's opener does
+                sInfo = new System.Diagnostics.ProcessStartInfo("xdg-open", updateChecker.LATEST_VERSION_URL);
             System.Diagnostics.Process.Start(sInfo);
         }
 

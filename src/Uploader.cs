@@ -44,7 +44,10 @@ namespace Zalvalor
         /// </summary>
         public void OpenApp()
         {
-            System.Diagnostics.Process.Start(tripUrl);
+            if (Environment.OSVersion.Platform == PlatformID.Unix) // Mono opens no address itself: the desktop's opener does
+                System.Diagnostics.Process.Start("xdg-open", tripUrl);
+            else
+                System.Diagnostics.Process.Start(tripUrl);
         }
     }
 }
