@@ -47,8 +47,8 @@ namespace Zalvalor
         private string _firmwareVersion;
         public string FirmwareVersion { get { return _firmwareVersion; } set { Set(ref _firmwareVersion, value); } }
 
-        private DeviceSystemStates _systemStatus = DeviceSystemStates.ERROR;
-        public DeviceSystemStates SystemStatus { get { return _systemStatus; } set { Set(ref _systemStatus, value); } }
+        private DeviceSystemStates? _systemStatus;
+        public DeviceSystemStates? SystemStatus { get { return _systemStatus; } set { Set(ref _systemStatus, value); } }
 
         private int _batteryPercentage;
         public int BatteryPercentage { get { return _batteryPercentage; } set { Set(ref _batteryPercentage, value); } }
