@@ -22,7 +22,7 @@ namespace Zalvalor
         private const int REPORT_SIZE = 65;
         private const int ALARMS_OFFSET = 9;
         private const int COMMENT_OFFSET = 33;
-        private static readonly DateTime EPOCH = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
+        public static readonly DateTime EPOCH = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
 
         public TimeSpan SamplingTime;
         public ushort MeasuresNumber;

@@ -12,8 +12,6 @@ namespace Zalvalor
     /// </summary>
     class Device : INotifyPropertyChanged
     {
-        private static readonly DateTime EPOCH = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
-
         private FirmwareCommands Firmware;
         private DataloggerSettings settings = new DataloggerSettings();
         private DeviceType deviceType;
@@ -150,18 +148,19 @@ namespace Zalvalor
                 Firmware.Init();
             }
 
+            string logger = Customization.DEVICE_NAME + " " + Firmware.DeviceId + ": ";
             try
             {
                 SystemStatus = Firmware.GETSystemStatus();
             }
             catch (Exception e)
             {
-                throw new DeviceRefreshException(Customization.DEVICE_NAME + " " + Firmware.DeviceId + ": " + e.Message);
+                throw new DeviceRefreshException(logger + e.Message);
             }
 
             byte[] settingsReport = Firmware.GETSettings();
             if (settingsReport == null)
-                throw new DeviceRefreshException(Customization.DEVICE_NAME + " " + Firmware.DeviceId + ": settings not available");
+                throw new DeviceRefreshException(logger + "settings not available");
             settings.FromBytes(settingsReport, Firmware.GETSettings2());
 
             deviceType = Firmware.GETDeviceType();
@@ -171,7 +170,7 @@ namespace Zalvalor
             FirmwareVersion = Firmware.GETFirmwareVersion();
             BatteryPercentage = Firmware.GETBattery_Percentage() ?? 0;
             uint? timestamp = Firmware.GETTimestamp();
-            Datetime = timestamp.HasValue ? EPOCH.AddSeconds(timestamp.Value) : (DateTime?)null;
+            Datetime = timestamp.HasValue ? DataloggerSettings.EPOCH.AddSeconds(timestamp.Value) : (DateTime?)null;
             maxReadings = Firmware.GetCapacity() ?? 0;
 
             byte[] lockSettings = Firmware.GETLockSettings();
