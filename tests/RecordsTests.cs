@@ -35,6 +35,20 @@ namespace Zalvalor.Tests
         }
 
         [Fact]
+        public void Refresh_StoppedLoggerWithHslEntries_PlacesThemAfterTheirReading_InExcursionOrder()
+        {
+            // HSL entries: iMeasure, iExcursion, rawTemp; the next entry is blank
+            new TestLogger().Samples(0x4000, 320, 324, 328, 332, 336).Slot(0x47).Samples(0x1C000, 2, 1, 512, 2, 0, 504).Attach();
+
+            Device device = TestLogger.Connect();
+
+            Assert.Equal(new double?[] { 20, 20.25, 20.5, 31.5, 32, 20.75, 21 }, device.Records.Select(r => r.Temp));
+            Assert.Equal(new[] { false, false, false, true, true, false, false }, device.Records.Select(r => r.isHSL));
+            Assert.Equal(device.Records[2].Datetime, device.Records[4].Datetime);
+            Assert.Equal(32, device.Max());
+        }
+
+        [Fact]
         public void Refresh_LoggerNotStopped_ReadsNoRecords()
         {
             StoppedLogger().Slot(0x81, (byte)DeviceSystemStates.LOGGING).Attach();

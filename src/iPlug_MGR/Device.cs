@@ -194,7 +194,7 @@ namespace Zalvalor
         }
 
         /// <summary>
-        /// Logged memory, up to the first blank entry, dated from the programmed start
+        /// Logged memory, up to the first blank entry, dated from the programmed start; HSL entries follow their reading
         /// </summary>
         private List<Record> ReadRecords()
         {
@@ -204,6 +204,7 @@ namespace Zalvalor
             ushort[] humidities = Firmware.GETHumidities();
             HasSecondSensor = temperatures2 != null;
             HasHumidity = humidities != null;
+            ILookup<ushort, HSLog> hsLogs = (Firmware.GET_HSLogs() ?? new List<HSLog>()).ToLookup(h => h.iMeasure);
 
             DateTime start = settings.ProgrammingTime.ToLocalTime() + settings.StartDelay;
             List<Record> records = new List<Record>();
@@ -215,6 +216,8 @@ namespace Zalvalor
                 if (HasHumidity)
                     record.Humidity = sensor.GetHumidity(humidities[i], deviceType);
                 records.Add(record);
+                foreach (HSLog hsl in hsLogs[(ushort)i].OrderBy(h => h.iExcursion))
+                    records.Add(new Record(record.Datetime, sensor.GetHumanReadableTemperature(hsl.rawTemp, deviceType)) { isHSL = true });
             }
 
             tempMin = records.Min(r => r.Temp);

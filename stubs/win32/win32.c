@@ -25,7 +25,8 @@
  *   0x04000  GET_TEMPERATURES   logged raw samples, 16 bit each, 0xFFFF when blank (0x8000 bytes)
  *   0x0C000  GET_TEMPERATURES2  second probe's samples (0x8000 bytes)
  *   0x14000  GET_HUMIDITIES     humidity samples (0x8000 bytes)
- *   0x1C000  GET_HSL            HSL entries (0x4000 bytes)
+ *   0x1C000  GET_HSL            HSL entries (0x4000 bytes), three ushorts each: iMeasure (the reading
+ *                               it follows, 0 first), iExcursion, rawTemp; rawTemp 0xFFFF ends the list
  *   0x20000  end of the file
  * The memory commands take the packet index in bytes 2-3 and a byte count in byte 4, and
  * answer the bytes from packet index * 63 on.
