@@ -262,6 +262,11 @@ namespace Zalvalor
                     deviceTimer.Tick += new EventHandler(TimerEventProcessor);
                     deviceTimer.Start();
                 }
+                if (Properties.Settings.Default.autodownload_enabled && Iplug.SystemStatus == DeviceSystemStates.STOPPED && !isExported)
+                {
+                    isExported = true;
+                    ExportFiles();
+                }
             }
         }
         public DateTime? DeviceTime
@@ -280,6 +285,7 @@ namespace Zalvalor
         private void OnUsbDeviceDisconnect()
         {
             IsDeviceAttached = false;
+            isExported = false;
             if (Iplug != null)
                 Iplug.Close();
 
@@ -432,6 +438,8 @@ namespace Zalvalor
         {
             Iplug.CommentFirstRow = txt_CommentFirstRow.Text;
             Iplug.CommentSecondRow = txt_CommentSecondRow.Text;
+            Iplug.StartDelay = TimeSpan.FromMinutes((double)nud_StartDelay.Value);
+            Iplug.TempMU = radio_DegF.Checked ? TempMU.FAHRENHEIT : TempMU.CELSIUS;
 
             Iplug.AlarmHH.SetPoint = nud_AlarmHH.Enabled ? (float?)convertForSavingTemp(nud_AlarmHH.Value) : null;
             Iplug.AlarmH.SetPoint = nud_AlarmH.Enabled ? (float?)convertForSavingTemp(nud_AlarmH.Value) : null;

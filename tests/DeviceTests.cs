@@ -100,8 +100,6 @@ namespace Zalvalor.Tests
             TestLogger.Get<NumericUpDown>(form, "nud_AlarmH").Value = 41;
             TestLogger.Get<NumericUpDown>(form, "nud_AlarmL").Value = 32;
             TestLogger.Get<NumericUpDown>(form, "nud_AlarmLL").Value = 23;
-            foreach (string name in new[] { "txt_CommentFirstRow", "txt_CommentSecondRow", "radio_DegF", "nud_StartDelay" })
-                TestLogger.Get<Control>(form, name).DataBindings[0].WriteValue();
 
             TestLogger.Call(form, "saveSettings_Click", null, null);
             form.Close();

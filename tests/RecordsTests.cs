@@ -122,6 +122,22 @@ namespace Zalvalor.Tests
         }
 
         [Fact]
+        public void AutoDownloadOn_StoppedLoggerConnected_WritesTheCsvIntoTheDownloadLocation()
+        {
+            StoppedLogger().Attach();
+            string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
+            Properties.Settings.Default.autodownload_path = folder;
+            Properties.Settings.Default.autodownload_enabled = true;
+
+            FormManager form = TestLogger.ShowManager();
+            form.Close();
+            Properties.Settings.Default.autodownload_enabled = false;
+
+            Assert.Equal("File Export: OK", TestLogger.Get<Label>(form, "lbl_ExportStatus").Text);
+            Assert.Equal(4, File.ReadAllLines(Assert.Single(Directory.GetFiles(folder))).Length);
+        }
+
+        [Fact]
         public void ExportData_LocationNotWritable_SaysError()
         {
             StoppedLogger().Attach();

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -60,6 +61,7 @@ namespace Zalvalor.Tests
             Assert.Equal("Download Location : /tmp/exports", TestLogger.Get<Label>(form, "downloadLocation_lbl").Text);
             Assert.Equal("ON", TestLogger.Get<Label>(form, "autodownloadEnabled_lbl").Text);
             form.Close();
+            Properties.Settings.Default.autodownload_enabled = false;
         }
 
         [Fact]
@@ -91,6 +93,23 @@ namespace Zalvalor.Tests
             Assert.Equal("Cold chain", TestLogger.Get<TextBox>(form, "txt_CommentFirstRow").Text);
             Assert.Equal(30, TestLogger.Get<NumericUpDown>(form, "nud_StartDelay").Value);
             form.Close();
+        }
+
+        [Fact]
+        public void Profile_Selected_SaveSettingsWritesItsStartDelayAndUnit()
+        {
+            new TestLogger(DeviceSystemStates.READY).Attach();
+            ProgrammingProfileCollection.List = new List<ProgrammingProfile> { new ProgrammingProfile("Fish") { DegF_Checked = true, StartDelay = 15, LifeByInterval_Checked = true, Interval = TimeSpan.FromMinutes(5) } };
+            ProgrammingProfileCollection.PersistList();
+            FormManager form = TestLogger.ShowManager();
+
+            TestLogger.Call(form, "ProfileSetting_Click", TestLogger.Get<ToolStripMenuItem>(form, "selectProfileToolStripMenuItem").DropDownItems[0], null);
+            TestLogger.Call(form, "saveSettings_Click", null, null);
+            form.Close();
+
+            Device device = TestLogger.Connect();
+            Assert.Equal(TimeSpan.FromMinutes(15), device.StartDelay);
+            Assert.Equal(TempMU.FAHRENHEIT, device.TempMU);
         }
 
         [Fact]
