@@ -438,8 +438,9 @@ namespace Zalvalor
         {
             Iplug.CommentFirstRow = txt_CommentFirstRow.Text;
             Iplug.CommentSecondRow = txt_CommentSecondRow.Text;
-            Iplug.StartDelay = TimeSpan.FromMinutes((double)nud_StartDelay.Value);
-            Iplug.TempMU = radio_DegF.Checked ? TempMU.FAHRENHEIT : TempMU.CELSIUS;
+            // bound on validation only: a value set in code (a profile) reaches Iplug here
+            nud_StartDelay.DataBindings["Value"].WriteValue();
+            radio_DegF.DataBindings["Checked"].WriteValue();
 
             Iplug.AlarmHH.SetPoint = nud_AlarmHH.Enabled ? (float?)convertForSavingTemp(nud_AlarmHH.Value) : null;
             Iplug.AlarmH.SetPoint = nud_AlarmH.Enabled ? (float?)convertForSavingTemp(nud_AlarmH.Value) : null;
