@@ -49,6 +49,27 @@ namespace Zalvalor.Tests
         }
 
         [Fact]
+        public void Refresh_FullHslMemory_ReadsEveryEntry()
+        {
+            ushort[] entries = Enumerable.Range(0, 2730).SelectMany(i => new ushort[] { 0, (ushort)i, 512 }).ToArray();
+            new TestLogger().Samples(0x4000, 320).Slot(0x47).Samples(0x1C000, entries).Attach();
+
+            Assert.Equal(2730, TestLogger.Connect().Records.Count(r => r.isHSL));
+        }
+
+        [Fact]
+        public void Refresh_DryIceReadingAtTheTopOfTheAdcRange_IsNotAvailable()
+        {
+            new TestLogger(type: DeviceType.T8K_DRYICE).Samples(0x4000, 0xFFFA, 0x8000).Attach();
+
+            Device device = TestLogger.Connect();
+
+            Assert.Equal(2, device.Records.Count);
+            Assert.Null(device.Records[0].Temp);
+            Assert.NotNull(device.Records[1].Temp);
+        }
+
+        [Fact]
         public void Refresh_LoggerNotStopped_ReadsNoRecords()
         {
             StoppedLogger().Slot(0x81, (byte)DeviceSystemStates.LOGGING).Attach();
@@ -97,6 +118,28 @@ namespace Zalvalor.Tests
 
             Assert.Equal("72.5", ((DataTable)grid.DataSource).Rows[1]["Temp"]);
             Assert.Contains("Min: 64.85°", stats.Text);
+            measures.Close();
+            form.Close();
+        }
+
+        [Fact]
+        public void ReadTemperatures_ReadingNotAvailable_KeepsItsSecondProbeCell_AndALowAlarmAloneMarksColdReadings()
+        {
+            DataloggerSettings settings = new DataloggerSettings { SamplingTime = TimeSpan.FromSeconds(60), Alarms = new float?[] { null, null, 2, null } };
+            // 0x1000: -256 degrees, shown N/A
+            new TestLogger().Slot(0x37, settings.ToBytes().Skip(2).ToArray()).Samples(0x4000, 0x1000, 16, 80).Slot(0x43).Samples(0xC000, 100, 110, 120).Attach();
+            FormManager form = TestLogger.ShowManager();
+
+            TestLogger.Call(form, "chart_btn_Click", null, null);
+            Measures measures = TestLogger.Get<Measures>(form, "measuresForm");
+            DataGridView grid = TestLogger.Get<DataGridView>(TestLogger.Get<ChartUserControl>(measures, "chartUserControl"), "dataGridView1");
+            DataTable table = (DataTable)grid.DataSource;
+            DataGridViewCell cold = grid.Rows[1].Cells["Temp"];
+            Assert.Equal("1", cold.FormattedValue);
+
+            Assert.Equal("N/A", table.Rows[0]["Temp"]);
+            Assert.Equal("6.25", table.Rows[0]["Temp2"]);
+            Assert.Equal(System.Drawing.Color.Blue, cold.Style.ForeColor);
             measures.Close();
             form.Close();
         }

@@ -44,7 +44,7 @@ namespace Zalvalor
             catch(Exception ex)
             {
                 Console.WriteLine(ex.Message);
-                MessageBox.Show("Null");
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -236,10 +236,10 @@ namespace Zalvalor
 
             if (tempMU == TempMU.FAHRENHEIT)
             {
-                alH = (int?)(alH * 1.8) + 32;
-                alHH = (int?)(alHH * 1.8) + 32;
-                alL = (int?)(alL * 1.8) + 32;
-                alLL = (int?)(alLL * 1.8) + 32;
+                alH = alH * 1.8f + 32;
+                alHH = alHH * 1.8f + 32;
+                alL = alL * 1.8f + 32;
+                alLL = alLL * 1.8f + 32;
             }
 
             rangeH = alH ?? alHH;
@@ -277,12 +277,13 @@ namespace Zalvalor
                 if (lastReading.Temp > -256)
                 {
                     cells.Add(lastReading.Temp);
-                    if (device.HasSecondSensor) cells.Add(lastReading.Temp2);
                 }
                 else
                 {
                     cells.Add(notAvailable);
                 }
+
+                if (device.HasSecondSensor) cells.Add(lastReading.Temp2);
 
                 if (device.HasHumidity)
                 {
@@ -355,12 +356,12 @@ namespace Zalvalor
                         cellStyle.ForeColor = Color.Red;
                         dataGridView1.Rows[e.RowIndex].Cells[e.ColumnIndex].Style = cellStyle;
                     }
+                }
 
-                    if (Convert.ToDouble(retval) < rangeL)
-                    {
-                        cellStyle.ForeColor = Color.Blue;
-                        dataGridView1.Rows[e.RowIndex].Cells[e.ColumnIndex].Style = cellStyle;
-                    }
+                if (Convert.ToDouble(retval) < rangeL)
+                {
+                    cellStyle.ForeColor = Color.Blue;
+                    dataGridView1.Rows[e.RowIndex].Cells[e.ColumnIndex].Style = cellStyle;
                 }
             }
         }

@@ -332,7 +332,7 @@ namespace Zalvalor
                 ushort numEntries = (ushort)(TEMPERATURES_2_LENGTH / 6);
                 List<HSLog> tempRecords = new List<HSLog>();
                 int indexRecords = 0;
-                while (indexRecords < numEntries)
+                while (indexRecords < numEntries * 3)
                 {
                     HSLog tempRecord = new HSLog
                     {

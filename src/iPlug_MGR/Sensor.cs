@@ -74,6 +74,8 @@ namespace Zalvalor
             decimal fAdcResRatio = fResistorMinValue / fNTCMinValue;
             double tSteinhartCoefficient = 3892;
             decimal fAdcTempDiff = fAdcSarMaxValue - tempWhole;
+            if (fAdcTempDiff <= 0)
+                return 65535; // top of the ADC range: no reading
             decimal tempNTCDivided = tempWhole / fAdcTempDiff;
             decimal nomResNtcOverR = fAdcResRatio * tempNTCDivided;
             double val_ntc = Math.Log((double)nomResNtcOverR);
