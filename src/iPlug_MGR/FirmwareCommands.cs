@@ -63,6 +63,9 @@ namespace Zalvalor
 
         [DllImport("kernel32.dll", SetLastError = true, CharSet = CharSet.Unicode)]
         static extern bool ReadFile(SafeFileHandle hFile, IntPtr lpBuffer, uint nNumberOfBytesToRead, ref uint lpNumberOfBytesRead, IntPtr lpOverlapped);
+
+        [DllImport("kernel32.dll", SetLastError = true)]
+        static extern bool CancelIoEx(SafeFileHandle hFile, IntPtr lpOverlapped);
         #endregion
 
         public FirmwareCommands(SafeFileHandle WriteH, SafeFileHandle ReadH)
@@ -145,7 +148,8 @@ namespace Zalvalor
             }
             else
             {
-                // Failed in timeout
+                // Failed in timeout: the blocked read must not take the next command's reply
+                CancelIoEx(ReadHandleToUSBDevice, IntPtr.Zero);
                 return null;
             }
         }

@@ -1,7 +1,7 @@
 /*
  * Stand-in for the Win32 calls that UsbHandle and FirmwareCommands make: SetupAPI's
- * enumeration of HID interfaces, RegisterDeviceNotification, CreateFile, WriteFile and
- * ReadFile. Behind its CreateFile stands a plain TiLOG logger that answers the 65 byte
+ * enumeration of HID interfaces, RegisterDeviceNotification, CreateFile, WriteFile,
+ * ReadFile and CancelIoEx. Behind its CreateFile stands a plain TiLOG logger that answers the 65 byte
  * reports of FirmwareCommands (byte 0: 0, byte 1: command of CommandsCodes, data from byte 2).
  *
  * The logger's memory is the file named by TILOG_MEMORY; when that is unset or the file is
@@ -57,6 +57,7 @@
 #define ERROR_INSUFFICIENT_BUFFER 122
 #define ERROR_NO_MORE_ITEMS 259
 #define ERROR_NO_DATA 232
+#define ERROR_NOT_FOUND 1168
 
 static const char DEVICE_PATH[] = "\\\\?\\hid#vid_04d8&pid_f3a1#tilog#{4d1e55b2-f16f-11cf-88cb-001111000030}";
 
@@ -220,6 +221,17 @@ int ReadFile(intptr_t handle, unsigned char *buffer, uint32_t count, uint32_t *r
     }
     memcpy(buffer, answer, REPORT);
     *read = REPORT;
+    answered = 0;
+    return 1;
+}
+
+/* Drops the answer that no read has taken yet */
+int CancelIoEx(intptr_t handle, void *overlapped)
+{
+    if (handle != HANDLE || !answered) {
+        errno = ERROR_NOT_FOUND;
+        return 0;
+    }
     answered = 0;
     return 1;
 }
