@@ -490,7 +490,7 @@ namespace Zalvalor
 
         private void EraseTemperatures_CheckedChanged(object sender, EventArgs e)
         {
-            this.btn_SaveSetting.Enabled = this.chk_EraseTemperatures.Checked;
+            this.btn_SaveSetting.DataBindings["Enabled"].ReadValue();
         }
         #endregion
         #region Events for the Settings
@@ -881,8 +881,8 @@ namespace Zalvalor
                 {
                     lbl_ExportStatus.Text = "File Export: OK";
                     lbl_ExportStatus.ForeColor = Color.Teal;
+                    return;
                 }
-                return;
             }
             catch
             {

@@ -132,6 +132,33 @@ namespace Zalvalor.Tests
         }
 
         [Fact]
+        public void SaveSettings_ReadyLogger_EraseTickedThenUnticked_StaysPossible()
+        {
+            // multiuse: Erase is offered on a READY logger
+            new TestLogger(DeviceSystemStates.READY).Slot(0x38, 0, 1).Attach();
+            FormManager form = TestLogger.ShowManager();
+            CheckBox erase = TestLogger.Get<CheckBox>(form, "chk_EraseTemperatures");
+
+            erase.Checked = true;
+            erase.Checked = false;
+
+            Assert.True(TestLogger.Get<Button>(form, "btn_SaveSetting").Enabled);
+            form.Close();
+        }
+
+        [Fact]
+        public void SaveSettings_AlarmTurnedOff_IsWrittenOff_ThoughItsSetPointStays()
+        {
+            new TestLogger(DeviceSystemStates.READY).Attach();
+            Device device = TestLogger.Connect();
+            device.AlarmH.IsEnabled = false;
+
+            device.SaveSettings(false);
+
+            Assert.Null(TestLogger.Connect().AlarmH.SetPoint);
+        }
+
+        [Fact]
         public void SaveSettings_WriteFails_ReturnsFalse()
         {
             TestLogger logger = new TestLogger(DeviceSystemStates.READY).Attach();

@@ -240,7 +240,7 @@ namespace Zalvalor
             settings.MeasuresNumber = MeasuresNumber;
             settings.StartDelay = StartDelay;
             settings.TempMU = TempMU;
-            settings.Alarms = new[] { AlarmHH.SetPoint, AlarmH.SetPoint, AlarmL.SetPoint, AlarmLL.SetPoint };
+            settings.Alarms = new[] { AlarmHH, AlarmH, AlarmL, AlarmLL }.Select(a => a.IsEnabled ? a.SetPoint : null).ToArray();
             settings.ProgrammingTime = DateTime.UtcNow;
             settings.CommentFirstRow = CommentFirstRow;
             settings.CommentSecondRow = CommentSecondRow;
