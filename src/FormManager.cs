@@ -570,10 +570,10 @@ namespace Zalvalor
                     nud_AlarmHH.Maximum = nud_AlarmH.Maximum = nud_AlarmL.Maximum = nud_AlarmLL.Maximum = (decimal)Iplug.Alarm_max;
                     nud_AlarmHH.Minimum = nud_AlarmH.Minimum = nud_AlarmL.Minimum = nud_AlarmLL.Minimum = (decimal)Iplug.Alarm_min;
 
-                    hh = degToC(hh);
+                    hh = Math.Round(degToC(hh), 0);
                     h = Math.Round(degToC(h), 0);
-                    l = degToC(l);
-                    ll = degToC(ll);
+                    l = Math.Round(degToC(l), 0);
+                    ll = Math.Round(degToC(ll), 0);
                 }
 
                 nud_AlarmHH.Value = SanitizeNumber(hh, nud_AlarmHH.Minimum, nud_AlarmHH.Maximum);
@@ -582,7 +582,7 @@ namespace Zalvalor
                 nud_AlarmLL.Value = SanitizeNumber(ll, nud_AlarmLL.Minimum, nud_AlarmLL.Maximum);
             }
         }
-        private decimal SanitizeNumber(decimal n, decimal min, decimal max)
+        public static decimal SanitizeNumber(decimal n, decimal min, decimal max)
         {
             if (n > max)
                 return max;

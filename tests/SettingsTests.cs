@@ -113,10 +113,12 @@ namespace Zalvalor.Tests
         }
 
         [Fact]
-        public void Profiles_DeletedInTheEditor_AreGone()
+        public void Profiles_DeletedInTheEditor_AreGone_NotAnotherOfTheSameName()
         {
+            ProgrammingProfile other = new ProgrammingProfile("Old");
             ProgrammingProfileCollection.List.Clear();
             ProgrammingProfileCollection.List.Add(new ProgrammingProfile("Old"));
+            ProgrammingProfileCollection.List.Add(other);
             ProgrammingProfileCollection.PersistList();
             FormProfileEditor editor = new FormProfileEditor();
             ComboBox combo = TestLogger.Get<ComboBox>(editor, "combo_ProgrammingProfiles");
@@ -127,7 +129,23 @@ namespace Zalvalor.Tests
             TestLogger.Call(editor, "Btn_SaveProfile_Click", null, null);
 
             ProgrammingProfileCollection.PopulateList();
-            Assert.Empty(ProgrammingProfileCollection.List);
+            Assert.Equal(other.Id, Assert.Single(ProgrammingProfileCollection.List).Id);
+        }
+
+        [Fact]
+        public void ProfileEditor_SwitchedToFahrenheit_ConvertsEveryAlarm_WithinTheControlsRange()
+        {
+            ProgrammingProfileCollection.List = new List<ProgrammingProfile> { new ProgrammingProfile("Hot") { AlarmHH_Checked = true, AlarmHH = 60, AlarmH_Checked = true, AlarmH = 50 } };
+            FormProfileEditor editor = new FormProfileEditor();
+            ComboBox combo = TestLogger.Get<ComboBox>(editor, "combo_ProgrammingProfiles");
+            combo.SelectedIndex = 0;
+            TestLogger.Call(editor, "Combo_ProgrammingProfiles_SelectedIndexChanged", combo, null);
+
+            TestLogger.Get<RadioButton>(editor, "radio_DegF").Checked = true;
+
+            // 140 °F is past the control's 125
+            Assert.Equal(125, TestLogger.Get<NumericUpDown>(editor, "nud_AlarmHH").Value);
+            Assert.Equal(122, TestLogger.Get<NumericUpDown>(editor, "nud_AlarmH").Value);
         }
 
         [Fact]

@@ -248,17 +248,17 @@ namespace Zalvalor
                 }
                 if (rdo.Name == "radio_DegC")
                 {
-                    HH = FormManager.degToC(HH);
+                    HH = Math.Round(FormManager.degToC(HH), 0);
                     H = Math.Round(FormManager.degToC(H), 0);
-                    L = FormManager.degToC(L);
-                    LL = FormManager.degToC(LL);
+                    L = Math.Round(FormManager.degToC(L), 0);
+                    LL = Math.Round(FormManager.degToC(LL), 0);
                 }
                 try
                 {
-                    nud_AlarmHH.Value = HH;
-                    nud_AlarmH.Value = H;
-                    nud_AlarmL.Value = L;
-                    nud_AlarmLL.Value = LL;
+                    nud_AlarmHH.Value = FormManager.SanitizeNumber(HH, nud_AlarmHH.Minimum, nud_AlarmHH.Maximum);
+                    nud_AlarmH.Value = FormManager.SanitizeNumber(H, nud_AlarmH.Minimum, nud_AlarmH.Maximum);
+                    nud_AlarmL.Value = FormManager.SanitizeNumber(L, nud_AlarmL.Minimum, nud_AlarmL.Maximum);
+                    nud_AlarmLL.Value = FormManager.SanitizeNumber(LL, nud_AlarmLL.Minimum, nud_AlarmLL.Maximum);
                 }
                 catch
                 {
@@ -284,7 +284,7 @@ namespace Zalvalor
         {
             if (_profile == null) return;
 
-            int selectedIndex = ProgrammingProfileCollection.List.FindLastIndex(p => p.Name == _profile.Name);
+            int selectedIndex = ProgrammingProfileCollection.List.FindLastIndex(p => p.Id == _profile.Id);
             if (selectedIndex >= 0)
             {
                 ProgrammingProfileCollection.List.RemoveAt(selectedIndex);
