@@ -266,28 +266,28 @@ namespace Zalvalor
 
             for (ushort row = 0; row < device.Records.Count; row++)
             {
-                Record lastReading = device.Records[row];
+                Record reading = device.Records[row];
 
-                lastReading.TempMU = tempMU;
+                reading.TempMU = tempMU;
 
                 cells.Clear();
 
-                cells.Add(lastReading.Datetime.ToString());
+                cells.Add(reading.Datetime.ToString());
 
-                if (lastReading.Temp > -256)
+                if (reading.Temp > -256)
                 {
-                    cells.Add(lastReading.Temp);
+                    cells.Add(reading.Temp);
                 }
                 else
                 {
                     cells.Add(notAvailable);
                 }
 
-                if (device.HasSecondSensor) cells.Add(lastReading.Temp2);
+                if (device.HasSecondSensor) cells.Add(reading.Temp2);
 
                 if (device.HasHumidity)
                 {
-                    cells.Add(lastReading.Humidity);
+                    cells.Add(reading.Humidity);
                 }
 
                 dataTable.LoadDataRow(cells.ToArray(), false);

@@ -287,17 +287,15 @@ namespace Zalvalor
 
         public unsafe List<HSLog> GET_HSLogs()
         {
-            int TEMPERATURES_2_LENGTH = 131072 / 8; // (16384 records * 8 byte - total bytes - second divided by bytes per packet (8) 
-            int RemainingBytesLength = TEMPERATURES.Length;
+            int HSL_LENGTH = 131072 / 8; // (16384 records * 8 byte - total bytes - second divided by bytes per packet (8) 
+            int RemainingBytesLength = HSL_LENGTH;
 
             ushort Shift = 0;
             byte DataPerPacket;
 
             byte[] Data = new byte[65];
-            byte[] arrTemps2 = new byte[TEMPERATURES_2_LENGTH];
-            ushort[] arrTempsPlus = new ushort[TEMPERATURES_2_LENGTH / 2]; //early cutting
-
-            RemainingBytesLength = TEMPERATURES_2_LENGTH;
+            byte[] arrHSL = new byte[HSL_LENGTH];
+            ushort[] arrHSLWords = new ushort[HSL_LENGTH / 2]; //early cutting
 
             try
             {
@@ -325,36 +323,36 @@ namespace Zalvalor
                         return new List<HSLog>();
                     }
 
-                    Array.Copy(Data, 2, arrTemps2, 63 * Shift, DataPerPacket); /* concatenate data */
+                    Array.Copy(Data, 2, arrHSL, 63 * Shift, DataPerPacket); /* concatenate data */
 
                     RemainingBytesLength -= 63;
                     ++Shift;
                 }
-                Buffer.BlockCopy(arrTemps2, 0, arrTempsPlus, 0, TEMPERATURES_2_LENGTH); /* copy from byte[] to ushort[] */
+                Buffer.BlockCopy(arrHSL, 0, arrHSLWords, 0, HSL_LENGTH); /* copy from byte[] to ushort[] */
 
                 //early cutting
-                ushort numEntries = (ushort)(TEMPERATURES_2_LENGTH / 6);
-                List<HSLog> tempRecords = new List<HSLog>();
+                ushort numEntries = (ushort)(HSL_LENGTH / 6);
+                List<HSLog> hsLogs = new List<HSLog>();
                 int indexRecords = 0;
                 while (indexRecords < numEntries * 3)
                 {
-                    HSLog tempRecord = new HSLog
+                    HSLog hsLog = new HSLog
                     {
-                        iMeasure = arrTempsPlus[indexRecords++],
-                        iExcursion = arrTempsPlus[indexRecords++],
-                        rawTemp = arrTempsPlus[indexRecords++]
+                        iMeasure = arrHSLWords[indexRecords++],
+                        iExcursion = arrHSLWords[indexRecords++],
+                        rawTemp = arrHSLWords[indexRecords++]
                     };
-                    if (tempRecord.rawTemp == 0xFFFF)
+                    if (hsLog.rawTemp == 0xFFFF)
                     {
                         break;
                     }
                     else
                     {
-                        tempRecords.Add(tempRecord);
+                        hsLogs.Add(hsLog);
                     }
                 }
 
-                return tempRecords;
+                return hsLogs;
             }
             catch (ArgumentNullException ArgNE)
             {

@@ -9,7 +9,7 @@ namespace Zalvalor
     class MutualExclusion
     {
         public static Mutex mutex;
-        private static NameValueCollection guid =  new NameValueCollection
+        private static NameValueCollection appNames =  new NameValueCollection
         {
             { "admin", "IPlug Admin" },
             { "agent", "Dataflow Agent" },
@@ -28,7 +28,7 @@ namespace Zalvalor
             string failedAppName = "";
             try
             {
-                foreach (string key in guid)
+                foreach (string key in appNames)
                 {
                     bool success = true;
                     string mutexId = MutexId(key);
@@ -50,7 +50,7 @@ namespace Zalvalor
                 else
                 {
                     if(appName != failedAppName)
-                    MessageBox.Show("Please close " + guid[failedAppName] + " if you want to open this application", guid[appName]);
+                    MessageBox.Show("Please close " + appNames[failedAppName] + " if you want to open this application", appNames[appName]);
                 }
             }
             catch (AbandonedMutexException ex)
