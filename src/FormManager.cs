@@ -646,11 +646,9 @@ namespace Zalvalor
             decimal memory_Max = (decimal)Iplug.GetMaxReadings();
             decimal interval = Math.Ceiling(allTime_Sec / memory_Max);
 
-            int minInterval = 10;
-
-            if (interval < minInterval)
+            if (interval < minSecondsInterval)
             {
-                interval = minInterval;
+                interval = minSecondsInterval;
             }
 
             decimal end_sec = interval * memory_Max;

@@ -279,7 +279,7 @@ namespace Zalvalor
             catch (Exception Ex)
             {
                 Console.WriteLine(TEMPERATURES.Length);
-                Console.WriteLine((int)Shift);
+                Console.WriteLine(Shift);
                 Console.WriteLine(Ex.StackTrace);
                 return null;
             }
@@ -421,7 +421,7 @@ namespace Zalvalor
             catch (Exception Ex)
             {
                 Console.WriteLine(TEMPERATURES.Length);
-                Console.WriteLine((int)Shift);
+                Console.WriteLine(Shift);
                 Console.WriteLine(Ex.StackTrace);
                 return null;
             }
@@ -501,7 +501,7 @@ namespace Zalvalor
 
         public bool SETCurrentTime()
         {
-            int UTCSec = (int)((DateTime.UtcNow) - new DateTime(1970, 1, 1)).TotalSeconds;
+            int UTCSec = (int)(DateTime.UtcNow - DataloggerSettings.EPOCH).TotalSeconds;
             Byte[] UNIXTime = BitConverter.GetBytes(UTCSec);
             ClearEPBuffer(OUTBuffer);
             OUTBuffer[1] = CommandsCodes.SET_CURRENTTIME;

@@ -43,10 +43,10 @@ namespace Zalvalor
             switch (mt)
             {
                 case MeasureType.TEMP:
-                    temp = (decimal)-46.85 + (decimal)175.72 * (((decimal)sensorData) / (decimal)65536);
+                    temp = -46.85m + 175.72m * ((decimal)sensorData / 65536);
                     break;
                 case MeasureType.HUMIDITY:
-                    temp = (decimal)-6 + (decimal)125 * (decimal)sensorData / (decimal)65536;
+                    temp = -6 + 125 * (decimal)sensorData / 65536;
                     break;
             }
 
@@ -56,8 +56,7 @@ namespace Zalvalor
         private decimal Sensor_Max31865(UInt16 sensorData)
         {
             decimal temp;
-            temp = default(decimal);
-            temp = (decimal)sensorData / (decimal)2 / (decimal)32 - (decimal)256;
+            temp = (decimal)sensorData / 2 / 32 - 256;
 
             return temp;
         }
@@ -66,11 +65,11 @@ namespace Zalvalor
         {
             decimal temp, tempWhole;
             decimal decimal_val = (sensorData & (0xF));
-            decimal tempDecimal = (decimal)((sensorData >> 4));
-            tempWhole = tempDecimal + (decimal_val / ((decimal)10));
-            decimal fResistorMinValue = (decimal)470000;
-            decimal fNTCMinValue = (decimal)10000;
-            decimal fAdcSarMaxValue = (decimal)4096;
+            decimal tempDecimal = sensorData >> 4;
+            tempWhole = tempDecimal + (decimal_val / 10);
+            decimal fResistorMinValue = 470000;
+            decimal fNTCMinValue = 10000;
+            decimal fAdcSarMaxValue = 4096;
             decimal fAdcResRatio = fResistorMinValue / fNTCMinValue;
             double tSteinhartCoefficient = 3892;
             decimal fAdcTempDiff = fAdcSarMaxValue - tempWhole;
